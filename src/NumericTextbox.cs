@@ -63,7 +63,7 @@ namespace BelraLio
 			}
 		}
 		private bool m_PositiveOnly;
-		[Description("If IntegerOnly is FALSE, this property sets the allowed number of digits to the right of the decimal."), Category("Validation"), Browsable(true), DefaultValue(2)]public bool PositiveOnly
+		[Description("If TRUE, only positive numbers can be entered."), Category("Validation"), Browsable(true), DefaultValue(false)]public bool PositiveOnly
 		{
 			get
 			{
