@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BelraLio
+{
+	public class NumericTextBoxTests
+	{
+		// Raises the protected handlers; a key that KeyPress leaves unhandled is typed at the caret.
+		private class Box : NumericTextBox
+		{
+			public string Type(string keys)
+			{
+				foreach (char c in keys)
+				{
+					KeyPressEventArgs e = new KeyPressEventArgs(c);
+					this.OnKeyPress(e);
+					if (!e.Handled)
+					{
+						this.SelectedText = c.ToString();
+					}
+				}
+				return this.Text;
+			}
+			public void RaiseFocus(bool got)
+			{
+				if (got) this.OnGotFocus(EventArgs.Empty); else this.OnLostFocus(EventArgs.Empty);
+			}
+			public void RaiseEnter()
+			{
+				this.OnEnter(EventArgs.Empty);
+			}
+		}
+
+		[Fact]
+		public void TypingFilterPassesDigitsBackspaceAndEnterOnly()
+		{
+			Assert.Equal("12\b\r", new Box().Type("a1 !2\b\r+"));
+		}
+
+		[Fact]
+		public void MinusOnlyOnceAtTheStartAndNeverWhenPositiveOnly()
+		{
+			Box box = new Box();
+			Assert.Equal("12", box.Type("1-2"));
+			box.SelectionStart = 0;
+			Assert.Equal("-12", box.Type("-"));
+			box.SelectionStart = 0;
+			Assert.Equal("-12", box.Type("-"));
+			Assert.Equal("-12.34", new Box().Type("ab-12.3.4x"));
+			Box positive = new Box();
+			positive.PositiveOnly = true;
+			Assert.Equal("7", positive.Type("-7"));
+		}
+
+		[Fact]
+		public void DecimalPointOnceAndNeverWhenIntegerOnly()
+		{
+			Assert.Equal("1.23", new Box().Type("1.2.3"));
+			Box box = new Box();
+			box.IntegerOnly = true;
+			box.PositiveOnly = true;
+			Assert.Equal("758", box.Type("-7.5a8"));
+		}
+
+		[Fact]
+		public void FocusTurnsTheBoxYellowAndLeavingItWhite()
+		{
+			Box box = new Box();
+			box.RaiseFocus(true);
+			Assert.Equal(Color.Yellow, box.BackColor);
+			box.RaiseFocus(false);
+			Assert.Equal(Color.White, box.BackColor);
+		}
+
+		[Fact]
+		public void ToolTipSetterCopiesTheTipOntoChildControls()
+		{
+			Box box = new Box();
+			box.RaiseEnter();
+			ToolTip tip = new ToolTip();
+			tip.SetToolTip(box, "Alleen getallen aub!");
+			Label label = new Label();
+			box.Controls.Add(label);
+			box.ToolTip = tip;
+			Assert.Equal("Alleen getallen aub!", tip.GetToolTip(label));
+		}
+
+		[Fact]
+		public void DesignerGetsTheToolboxBitmapAndResetsPositiveOnly()
+		{
+			ToolboxBitmapAttribute bitmap = (ToolboxBitmapAttribute)TypeDescriptor.GetAttributes(typeof(NumericTextBox))[typeof(ToolboxBitmapAttribute)];
+			Assert.Equal(new Size(16, 16), bitmap.GetImage(typeof(NumericTextBox)).Size);
+			NumericTextBox box = new NumericTextBox();
+			box.PositiveOnly = true;
+			TypeDescriptor.GetProperties(box)["PositiveOnly"].ResetValue(box);
+			Assert.False(box.PositiveOnly);
+		}
+	}
+}
