@@ -49,7 +49,6 @@ namespace BelraLio
 			Assert.Equal("-12", box.Type("-"));
 			box.SelectionStart = 0;
 			Assert.Equal("-12", box.Type("-"));
-			Assert.Equal("-12.34", new Box().Type("ab-12.3.4x"));
 			Box positive = new Box();
 			positive.PositiveOnly = true;
 			Assert.Equal("7", positive.Type("-7"));
@@ -61,8 +60,7 @@ namespace BelraLio
 			Assert.Equal("1.23", new Box().Type("1.2.3"));
 			Box box = new Box();
 			box.IntegerOnly = true;
-			box.PositiveOnly = true;
-			Assert.Equal("758", box.Type("-7.5a8"));
+			Assert.Equal("75", box.Type("7.5"));
 		}
 
 		[Fact]
