@@ -27,6 +27,7 @@ namespace BelraLio
 		
 		//Required by the Windows Form Designer
 		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.ToolTip toolTip1;
 		
 		//NOTE: The following procedure is required by the Windows Form Designer
 		//It can be modified using the Windows Form Designer.  
@@ -34,6 +35,7 @@ namespace BelraLio
 		[DebuggerStepThrough()]private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 		}
 		
 		public NumericTextBox() : base()
@@ -167,7 +169,6 @@ namespace BelraLio
 		
 		private void NumericTextBox_Enter(System.Object sender, System.EventArgs e)
 		{
-			ToolTip toolTip1 = new ToolTip();
 			toolTip1.SetToolTip(this, "Alleen getallen aub!");
 			// The setter copies this tip text onto any child controls.
 			ToolTip = toolTip1;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,6 +79,10 @@ namespace BelraLio
 		{
 			Box box = new Box();
 			box.RaiseEnter();
+			box.RaiseEnter();
+			// Every focus reuses the one tooltip that the box's components release at Dispose.
+			IContainer components = (IContainer)typeof(NumericTextBox).GetField("components", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+			Assert.IsType<ToolTip>(Assert.Single(components.Components));
 			ToolTip tip = new ToolTip();
 			tip.SetToolTip(box, "Alleen getallen aub!");
 			Label label = new Label();
