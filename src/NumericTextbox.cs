@@ -43,8 +43,8 @@ namespace BelraLio
 			
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
-			this.GotFocus += new System.EventHandler(this.NumericTextBox__GotFocus);
-			this.LostFocus += new System.EventHandler(this.NumericTextBox__LostFocus);
+			this.GotFocus += new System.EventHandler(this.NumericTextBox_GotFocus);
+			this.LostFocus += new System.EventHandler(this.NumericTextBox_LostFocus);
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.NumericTextBox_KeyPress);
 			this.Enter += new System.EventHandler(this.NumericTextBox_Enter);
 			
@@ -157,12 +157,12 @@ namespace BelraLio
 			}
 		}
 		
-		private void NumericTextBox__GotFocus(System.Object sender, System.EventArgs e)
+		private void NumericTextBox_GotFocus(System.Object sender, System.EventArgs e)
 		{
 			this.BackColor = Color.Yellow;
 		}
 		
-		private void NumericTextBox__LostFocus(System.Object sender, System.EventArgs e)
+		private void NumericTextBox_LostFocus(System.Object sender, System.EventArgs e)
 		{
 			this.BackColor = Color.White;
 		}
