@@ -82,9 +82,9 @@ namespace BelraLio
 			set
 			{
 				string strToolTip = value.GetToolTip(this);
-				foreach (Control V_C in this.Controls)
+				foreach (Control childControl in this.Controls)
 				{
-					value.SetToolTip(V_C, strToolTip);
+					value.SetToolTip(childControl, strToolTip);
 				}
 			}
 		}
